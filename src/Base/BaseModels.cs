@@ -3,6 +3,12 @@ using System;
 namespace RTC.Base
 {
     /// <summary>
+    /// Represents a command, created by the caller and handed to <see cref="CommandEvent"/>.
+    /// </summary>
+    public class CommandInfo {
+    }
+
+    /// <summary>
     /// Command event args.
     /// </summary>
     public sealed class CommandEvent : EventArgs {
