@@ -44,7 +44,7 @@ namespace RTC.Base
     /// </summary>
     public sealed class Log : IEquatable<Log> {
         /// <summary>
-        /// Initializes a new instance of the <see href="Log"/> class.
+        /// Initializes a new instance of the <see cref="Log"/> class.
         /// </summary>
         /// <param name="logType">Log type.</param>
         /// <param name="title">Log title.</param>

@@ -43,7 +43,7 @@ namespace RTC.Interface
         void Add(ITypeConverter converter);
 
         /// <summary>
-        /// Replaces the current converter for the specific type, or adds if none exists.s
+        /// Replaces the current converter for the specific type, or adds if none exists.
         /// </summary>
         /// <param name="converter">Converter.</param>
         void Replace(ITypeConverter converter);
